@@ -17,14 +17,14 @@ internal partial class MainClass
 
 	static Assembly Resolve(object a,ResolveEventArgs b)
 	{
-		string n = b.Name;
-		if (!list.ContainsKey(n))
+		string name = b.Name;
+		if (!list.ContainsKey(name))
 		{
 			try
 			{
 				// Any failure, such as no resource with that name, is swallowed so resolution
 				// falls through to null.
-				Assembly asm = Assembly.Load((byte[])rm.GetObject(n));
+				Assembly asm = Assembly.Load((byte[])rm.GetObject(name));
 				list[asm.FullName] = asm;
 			}
 			catch
@@ -35,7 +35,7 @@ internal partial class MainClass
 		Assembly found;
 		// Lookup is by requested name, but entries are keyed by FullName, so a partial name that
 		// differs from the loaded FullName misses and returns null.
-		return list.TryGetValue(n, out found) ? found : null;
+		return list.TryGetValue(name, out found) ? found : null;
 	}
 
 	static MainClass()

@@ -8,20 +8,20 @@ partial class MainClass
 	private static System.Resources.ResourceManager rm = new System.Resources.ResourceManager("capturemail", typeof(MainClass).Assembly);
 	private static System.Reflection.Assembly Resolve(object a, ResolveEventArgs b)
 	{
-		var assembly = b.Name;
-		if (!list.ContainsKey(assembly))
+		var name = b.Name;
+		if (!list.ContainsKey(name))
 		{ 
 			try
 			{
-				System.Reflection.Assembly ab = System.Reflection.Assembly.Load((byte[])rm.GetObject(assembly));
-				list[ab.FullName] = ab;
+				System.Reflection.Assembly assembly = System.Reflection.Assembly.Load((byte[])rm.GetObject(name));
+				list[assembly.FullName] = assembly;
 			}
 			catch {}
 		}
 		System.Reflection.Assembly found;
 		// Entries are keyed by full name, so a request under any other name, or a missing or
 		// failed resource, returns null.
-		list.TryGetValue(assembly, out found);
+		list.TryGetValue(name, out found);
 		return found;
 	}
 	
