@@ -15,9 +15,9 @@ internal partial class MainClass
 	static Dictionary<string,Assembly> list = new Dictionary<string,Assembly>();
 	static ResourceManager rm = new ResourceManager("Help CaptureMailの使い方",typeof(MainClass).Assembly);
 
-	static Assembly Resolve(object a,ResolveEventArgs b)
+	static Assembly Resolve(object sender,ResolveEventArgs args)
 	{
-		string name = b.Name;
+		string name = args.Name;
 		if (!list.ContainsKey(name))
 		{
 			try
@@ -54,12 +54,12 @@ internal partial class MainClass
 	}
 
 	[STAThread]
-	public static void Main(string[] a)
+	public static void Main(string[] args)
 	{
 		System.Windows.Forms.Application.EnableVisualStyles();
 		System.Windows.Forms.Application.SetCompatibleTextRenderingDefault(false);
 
 		MainClass p = new MainClass();
-		p.RunCode(a);
+		p.RunCode(args);
 	}
 }

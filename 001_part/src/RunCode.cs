@@ -2,9 +2,9 @@ using Produire;
 
 internal partial class MainClass
 {
-	void RunCode(string[] a)
+	void RunCode(string[] args)
 	{
 		se = new ScriptEngine();
-		se.Run(rm.GetString("code"), a);
+		se.Run(rm.GetString("code"), args);
 	}
 }

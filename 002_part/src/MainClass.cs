@@ -6,9 +6,9 @@ partial class MainClass
 	private static ScriptEngine se;
 	private static System.Collections.Generic.Dictionary<string,System.Reflection.Assembly> list = new System.Collections.Generic.Dictionary<string, System.Reflection.Assembly>();
 	private static System.Resources.ResourceManager rm = new System.Resources.ResourceManager("capturemail", typeof(MainClass).Assembly);
-	private static System.Reflection.Assembly Resolve(object a, ResolveEventArgs b)
+	private static System.Reflection.Assembly Resolve(object sender, ResolveEventArgs args)
 	{
-		var name = b.Name;
+		var name = args.Name;
 		if (!list.ContainsKey(name))
 		{ 
 			try
@@ -43,11 +43,11 @@ partial class MainClass
 	/// Windows Forms requires a single-threaded apartment.
 	/// </summary>
 	[STAThread]
-	public static void Main(string[] a)
+	public static void Main(string[] args)
 	{
 		System.Windows.Forms.Application.EnableVisualStyles();
 		System.Windows.Forms.Application.SetCompatibleTextRenderingDefault(false);
 		MainClass m = new MainClass();
-		m.RunCode(a);
+		m.RunCode(args);
 	}
 }

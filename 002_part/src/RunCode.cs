@@ -1,8 +1,8 @@
 partial class MainClass
 {
-	private void RunCode(string[] a)
+	private void RunCode(string[] args)
 	{
 		se = new Produire.ScriptEngine();
-		se.Run(rm.GetString("code"), a);
+		se.Run(rm.GetString("code"), args);
 	}
 }
