@@ -9,7 +9,7 @@ using Produire;
 internal partial class MainClass
 {
 	/// <summary>
-	/// Not assigned in this class.
+	/// Assigned in RunCode.
 	/// </summary>
 	static ScriptEngine se;
 	static Dictionary<string,Assembly> list = new Dictionary<string,Assembly>();
